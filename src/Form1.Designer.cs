@@ -592,6 +592,7 @@ namespace DreamMaker
             this.VideoFile.TabIndex = 4;
             this.VideoFile.Text = "Choose a video file";
             this.VideoFile.Visible = false;
+            this.VideoFile.Enter += new System.EventHandler(this.VideoFile_Enter);
             // 
             // tabPage2
             // 

@@ -140,7 +140,7 @@ namespace DreamMaker
                         AddDynamicFile(parmval);
                         break;
                     case "/output:":
-                        ClearGray(this.DreamName).Text = parmval;
+                        this.manual_destination = parmval;
                         break;
                     default:
                         break;
@@ -1093,7 +1093,8 @@ namespace DreamMaker
         
         /// <summary>
         /// Same confirmation as for the 32-bit box, against last_dll_set2. An empty or missing path
-        /// clears the box and its flag; an existing one becomes the last accepted path.
+        /// clears the box and its flag; an existing one outside the 32-bit dll's folder is refused
+        /// as Browse refuses it, and any other becomes the last accepted path.
         /// </summary>
         private void DynamicContentDll2_Leave(object sender, EventArgs e)
         {
@@ -1122,7 +1123,9 @@ namespace DreamMaker
 
                 this.DynamicContentDll2.Text = "";
                 this.set_dll_once2 = false;
-
+            }
+            else
+            {
                 if (System.IO.File.Exists(this.DynamicContentDll.Text) && System.IO.File.Exists(this.DynamicContentDll2.Text))
                 {
                     string folder = new System.IO.FileInfo(this.DynamicContentDll.Text).DirectoryName;
@@ -1152,9 +1155,7 @@ namespace DreamMaker
                         return;
                     }
                 }
-            }
-            else
-            {
+
                 this.set_dll_once2 = true;
             }
 
