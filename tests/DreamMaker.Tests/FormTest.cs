@@ -26,12 +26,11 @@ namespace DreamMaker.Tests
         protected readonly List<string> Messages = new List<string>();
         protected Form1 Form;
 
-        protected Form1 Open(params string[] args)
+        protected void Open(params string[] args)
         {
             this.Form = new Form1(args);
             this.Form.Show();
             Application.DoEvents();
-            return this.Form;
         }
 
         public void Dispose()
