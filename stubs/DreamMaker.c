@@ -35,17 +35,22 @@ static char *to_utf8(const uint16_t *text)
     return out;
 }
 
-static int add_text(struct archive *a, const char *entryname, const char *text)
+static int add_header(struct archive *a, const char *entryname, la_int64_t size)
 {
     struct archive_entry *entry = archive_entry_new();
     archive_entry_set_pathname(entry, entryname);
-    archive_entry_set_size(entry, strlen(text));
+    archive_entry_set_size(entry, size);
     archive_entry_set_filetype(entry, AE_IFREG);
     archive_entry_set_perm(entry, 0644);
-    int ok = archive_write_header(a, entry) == ARCHIVE_OK
-        && archive_write_data(a, text, strlen(text)) == (la_ssize_t)strlen(text);
+    int ok = archive_write_header(a, entry) == ARCHIVE_OK;
     archive_entry_free(entry);
     return ok;
+}
+
+static int add_text(struct archive *a, const char *entryname, const char *text)
+{
+    size_t len = strlen(text);
+    return add_header(a, entryname, len) && archive_write_data(a, text, len) == (la_ssize_t)len;
 }
 
 static int add_file(struct archive *a, const char *entryname, const char *path)
@@ -59,20 +64,13 @@ static int add_file(struct archive *a, const char *entryname, const char *path)
         return 0;
     }
 
-    struct archive_entry *entry = archive_entry_new();
-    archive_entry_set_pathname(entry, entryname);
-    archive_entry_set_size(entry, st.st_size);
-    archive_entry_set_filetype(entry, AE_IFREG);
-    archive_entry_set_perm(entry, 0644);
-    int ok = archive_write_header(a, entry) == ARCHIVE_OK;
+    int ok = add_header(a, entryname, st.st_size);
 
     char buffer[65536];
     size_t got;
     while (ok && (got = fread(buffer, 1, sizeof buffer, f)) > 0)
         ok = archive_write_data(a, buffer, got) == (la_ssize_t)got;
     ok = ok && !ferror(f);
-
-    archive_entry_free(entry);
     fclose(f);
     return ok;
 }
