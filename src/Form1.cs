@@ -603,7 +603,7 @@ namespace DreamMaker
                 if (!this.PromptedAboutNoAuthor)
                 {
                     this.PromptedAboutNoAuthor = true;
-                    this.tabControl1.SelectedIndex = 1;
+                    this.tabControl1.SelectedIndex = 2;
                     MessageBox.Show("It is recommended that you " +
                         "provide author information with your Dream file.\n\nYou can provide both a name, a link" +
                         " url that is clickable when the user selects your Dream to be used.", "Jalmetro DreamMaker™",
@@ -621,7 +621,7 @@ namespace DreamMaker
                 if (!this.PromptedAboutNoAuthor)
                 {
                     this.PromptedAboutNoAuthor = true;
-                    this.tabControl1.SelectedIndex = 1;
+                    this.tabControl1.SelectedIndex = 2;
                     MessageBox.Show("It is recommended that you " +
                         "provide author information with your Dream file.\n\nYou can provide both a name, " +
                         "a link url that is clickable when the user selects your Dream to be used.", "Jalmetro DreamMaker™",
@@ -683,11 +683,14 @@ namespace DreamMaker
             string filename = dreamname + ".Dream";
             string dest = folder + "\\" + filename;
 
-            // A non-empty manual_destination replaces the computed path entirely; the overwrite
+            // A non-empty manual_destination replaces the computed path entirely, and the file name
+            // and folder that the success message shows and opens come from it; the overwrite
             // prompt below still applies to it.
             if (this.manual_destination != "")
             {
                 dest = this.manual_destination;
+                filename = System.IO.Path.GetFileName(dest);
+                folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(dest));
             }
 
             if (System.IO.File.Exists(dest))

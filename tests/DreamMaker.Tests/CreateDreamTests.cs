@@ -14,7 +14,7 @@ namespace DreamMaker.Tests
 
         private void OpenFilled(params string[] args)
         {
-            this.output = Path.Combine(this.Dir, "out", "Sunset.Dream");
+            this.output = Path.Combine(this.Dir, "out", "pond.Dream");
             Directory.CreateDirectory(Path.GetDirectoryName(this.output));
             this.Open(new[] { "/name:Sunset", "/desc:A calm evening", "/thumb:" + this.NewImage("thumb.png", 256, 256),
                 "/author:Jo", "/web:http://example.com", "/output:" + this.output }.Concat(args).ToArray());
@@ -22,9 +22,11 @@ namespace DreamMaker.Tests
 
         private void AssertPackage(params string[] contents)
         {
-            // Under Mono, opening the Dreams folder throws after the success message (HOST.md).
+            // Under Mono, opening the package's folder throws after the success message (HOST.md).
             Assert.Throws<Win32Exception>(() => this.Answer(() => this.Click("Save"), DialogResult.OK));
             Assert.StartsWith("Your DeskScapes Dream was created successfully!", this.Messages.Single());
+            Assert.Contains("Your Dream's filename is: pond.Dream\nAnd it is stored in the folder: " +
+                Path.GetDirectoryName(this.output) + "\n", this.Messages.Single());
 
             using (ZipArchive package = ZipFile.OpenRead(this.output))
             {

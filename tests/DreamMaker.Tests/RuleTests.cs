@@ -55,7 +55,7 @@ namespace DreamMaker.Tests
             }
 
             this.Type("PreviewImage", this.NewImage("thumb.png", 256, 256));
-            this.AssertSaveRefused("It is recommended that you provide author information", 1);
+            this.AssertSaveRefused("It is recommended that you provide author information", 2);
         }
 
         [Fact]
@@ -65,7 +65,7 @@ namespace DreamMaker.Tests
             this.Open("/name:???", "/thumb:" + this.NewImage("thumb.png", 16, 16), "/output:" + output);
             this.Type("VideoFile", this.NewFile("clip.avi"));
 
-            this.AssertSaveRefused("It is recommended that you provide author information", 1);
+            this.AssertSaveRefused("It is recommended that you provide author information", 2);
             this.AssertSaveRefused("Your dream's name has invalid characters.", 0);
 
             this.Type("DreamName", "Sunset");
