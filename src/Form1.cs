@@ -689,8 +689,8 @@ namespace DreamMaker
             if (this.manual_destination != "")
             {
                 dest = this.manual_destination;
-                filename = System.IO.Path.GetFileName(dest);
-                folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(dest));
+                filename = new System.IO.FileInfo(dest).Name;
+                folder = new System.IO.FileInfo(dest).DirectoryName;
             }
 
             if (System.IO.File.Exists(dest))
