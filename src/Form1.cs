@@ -496,7 +496,7 @@ namespace DreamMaker
                     this.tabControl1.SelectedIndex = 1;
                     MessageBox.Show("You must supply a valid hybrid file",
                         "Jalmetro DreamMaker™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.DynamicContentDll.Focus();
+                    this.textBox1.Focus();
                     return;
                 }
 
@@ -506,7 +506,7 @@ namespace DreamMaker
                     MessageBox.Show("The file you've specified as a hybrid file does not exist. " +
                         "Please select a valid hybrid dream file.", "Jalmetro DreamMaker™",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.DynamicContentDll.Focus();
+                    this.textBox1.Focus();
                     return;
                 }
 
@@ -568,11 +568,22 @@ namespace DreamMaker
                 return;
             }
 
+            // A file GDI+ cannot read as an image leaves thumbnail null, which the check below
+            // reports as not a valid image.
+            System.Drawing.Bitmap thumbnail = null;
+            try
+            {
+                thumbnail = new Bitmap(this.PreviewImage.Text);
+            }
+            catch (ArgumentException)
+            {
+            }
+
             // The using block disposes the bitmap, releasing the lock GDI+ holds on the image file
             // before the native build reads it.
-            using (System.Drawing.Bitmap bmp = new Bitmap(this.PreviewImage.Text))
+            using (System.Drawing.Bitmap bmp = thumbnail)
             {
-                if ((bmp.Height <= 0) || (bmp.Width <= 0))
+                if ((bmp == null) || (bmp.Height <= 0) || (bmp.Width <= 0))
                 {
                     this.tabControl1.SelectedIndex = 0;
                     MessageBox.Show("The thumbnail image specified does not appear to be a valid image. Please choose a .JPEG or .PNG file as a thumbnail that is no larger than 256x256.", "Jalmetro DreamMaker™",
@@ -771,7 +782,7 @@ namespace DreamMaker
                     // Only the file name goes into the XML, not the full path. Two triggers whose
                     // videos share a name but sit in different folders would therefore clash
                     // inside the package, which is what IsDuplicateTriggerVideoByFilename detects.
-                    lines.Add("\t\t<trigger id=\"" + index + "\" video=\"" + new System.IO.FileInfo(item.videofile).Name + 
+                    lines.Add("\t\t<trigger id=\"" + index + "\" video=\"" + System.Security.SecurityElement.Escape(new System.IO.FileInfo(item.videofile).Name) + 
                         "\" hour=\"" + item.time.Hour + "\" minute=\"" + item.time.Minute + "\" second=\"" + item.time.Second + 
                         "\"/>");
                     index++;

@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace DreamMaker.Tests
@@ -73,10 +74,15 @@ namespace DreamMaker.Tests
             this.OpenFilled();
             this.Get<RadioButton>("UseTriggeredVideo").Checked = true;
             this.Answer(() => this.Click("AddTrigger"), Pick(this.NewFile("dawn.avi"), 6));
-            this.Answer(() => this.Click("AddTrigger"), Pick(this.NewFile("dusk.avi"), 18));
+            this.Answer(() => this.Click("AddTrigger"), Pick(this.NewFile("dusk & night.avi"), 18));
             this.Messages.Clear();
 
-            this.AssertPackage("DreamTriggers.xml", "dawn.avi", "dusk.avi");
+            this.AssertPackage("DreamTriggers.xml", "dawn.avi", "dusk & night.avi");
+            using (ZipArchive package = ZipFile.OpenRead(this.output))
+            {
+                Assert.Equal(new[] { "dawn.avi", "dusk & night.avi" }, XDocument.Load(package.GetEntry("DreamTriggers.xml").Open())
+                    .Descendants("trigger").Select(t => (string)t.Attribute("video")));
+            }
         }
     }
 }

@@ -48,6 +48,7 @@ namespace DreamMaker.Tests
             foreach (var thumb in new[] {
                 Tuple.Create(Path.Combine(this.Dir, "gone.png"), "The thumbnail image specified was not found."),
                 Tuple.Create(this.NewFile("thumb.gif"), "The thumbnail image specified is not a JPEG, PNG or BMP."),
+                Tuple.Create(this.NewFile("broken.png", 10), "The thumbnail image specified does not appear to be a valid image."),
                 Tuple.Create(this.NewImage("wide.png", 257, 10), "The thumbnail image given is larger than 256x256.") })
             {
                 this.Type("PreviewImage", thumb.Item1);
