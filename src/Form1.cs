@@ -722,7 +722,6 @@ namespace DreamMaker
             }
 
             string videofile = "";
-            string videolist_msg = "";
             string videolist_temp = "";
 
             if (this.UseSingleVideo.Checked)
@@ -741,7 +740,6 @@ namespace DreamMaker
 
                 xml_filename += "\\DreamTriggers.xml";
 
-                videolist_msg = xml_filename;
                 videolist_temp = xml_filename;
 
                 if (System.IO.File.Exists(videolist_temp))
